@@ -1264,9 +1264,6 @@ namespace FavWonder
                         }
                     }
 
-                    // Update main menu to show the cats
-                    UpdateCategoryMenus();
-                    
                     try
                     {
                         // Each assignment can raise CheckedChanged. That handler sets its own flag
@@ -1313,6 +1310,9 @@ namespace FavWonder
                     {
 
                     }
+
+                    // Update main menu to show the cats, once the language is set
+                    UpdateCategoryMenus();
                     
                     //Build the list of the user in tray and menu.
                     Menu.MenuItemCollection col = menuItemUser.MenuItems;
@@ -1403,6 +1403,8 @@ namespace FavWonder
 		{
             // cat_index and url_index are cached here for rename_Button_Click, and tempInt keeps
             // the selection for it to restore.
+            if (urlcombobox2.SelectedIndex == -1)
+                return;
             name_textBox2.Text = urlcombobox2.SelectedItem.ToString();
 
             Rem_Url.Enabled = true;
@@ -1619,8 +1621,10 @@ namespace FavWonder
                 {
                     Cat_List.AddItem2Cat(new Item(urltextBox2.Text, catcombobox2.Text,name_textBox2.Text));
                 }
-                // This uses the indexes cached by the last urlcombobox2 selection.
-                Cat_List.Cat_Items[cat_index].duc.Items[url_index].Name = name_textBox2.Text;
+                // Otherwise the site listed last selected is renamed, through the indexes cached
+                // by that urlcombobox2 selection.
+                else
+                    Cat_List.Cat_Items[cat_index].duc.Items[url_index].Name = name_textBox2.Text;
 
                 
                 urlcombobox2.SelectedIndex = tempInt;
@@ -1814,7 +1818,7 @@ namespace FavWonder
                 notifyIconTray.Visible = true;
                 this.Hide();
             }
-            else
+            else if (contexIcanTray.MenuItems.Contains(menuItemEntireCat))
                 contexIcanTray.MenuItems.Remove(menuItemEntireCat);
         }
 
@@ -2195,8 +2199,10 @@ namespace FavWonder
             {
                 radioButtonHeb.Checked = true;
             }
-            // A new user starts with FireFox, as on first run.
+            // A new user starts with FireFox, as on first run. The flag is set here too, as an
+            // already checked button raises no CheckedChanged to set it in the new list.
             radioButtonFF.Checked = true;
+            Cat_List.RadioFF = true;
 		}
 		
         private void RemUser_Click(object sender, System.EventArgs e)
@@ -2551,6 +2557,8 @@ namespace FavWonder
         }
         private void catcombobox2_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (catcombobox2.SelectedIndex == -1)
+                return;
             Ren_Cat.Enabled = true;
             Add_Url.Enabled = true;
 
@@ -3030,7 +3038,9 @@ namespace FavWonder
 
 		private void menuItem5_Click(object sender, System.EventArgs e)
 		{
-			Application.Exit();
+			// Closing the main window ends the program and raises Form1_Closed, which saves.
+			// Application.Exit does not raise Closed under Mono.
+			this.Close();
 		}
 
 		private void menuItem6_Click(object sender, System.EventArgs e)
@@ -3164,6 +3174,9 @@ namespace FavWonder
 	        if (form1.ShowDialog() == DialogResult.OK)
 	        {
 	            catcombobox2.Items.Add(form1.NewName);
+	            // The main page combo follows in the same order, as UpdateCategoryMenus expects.
+	            catcombobox1.Items.Remove(str);
+	            catcombobox1.Items.Add(form1.NewName);
 	            Cat tmpcat = new Cat();
 	            tmpcat = Cat_List.GetCatByName(str);
 	            tmpcat.Cat_name = form1.NewName;

@@ -1621,8 +1621,8 @@ namespace FavWonder
                 {
                     Cat_List.AddItem2Cat(new Item(urltextBox2.Text, catcombobox2.Text,name_textBox2.Text));
                 }
-                // Otherwise the site listed last selected is renamed, through the indexes cached
-                // by that urlcombobox2 selection.
+                // Otherwise the selected site is renamed, through the indexes cached by the last
+                // urlcombobox2 selection.
                 else
                     Cat_List.Cat_Items[cat_index].duc.Items[url_index].Name = name_textBox2.Text;
 

@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
-using static FavWonder.Tests.Harness;
 
 namespace FavWonder.Tests
 {

@@ -2492,6 +2492,15 @@ namespace FavWonder
             radioButtonCustom.Checked = tempRadio5;
             radioButtonHeb.Checked = tempRadio7;
             radioButtonEng.Checked = tempRadio6;
+            custom_browser = Cat_List.Custom_Browser;
+            if (tempRadio5)
+            {
+                // Checking radioButtonCustom runs no handler, while unchecking another browser
+                // runs its own, so Custom's flags are put back as radioButtonCustom_Click sets them.
+                Cat_List.RadioCustom = true;
+                Cat_List.RadioIE = Cat_List.RadioIE7 = Cat_List.RadioFF = Cat_List.RadioOp = false;
+                radio_btn_selected = radioButtonCustom.Name;
+            }
             UpdateCategoryMenus();
 
             notifyIconTray.Text = "Magic Bookmarks\nLogged User:" + UsercomboBox.Text;

@@ -147,6 +147,13 @@ namespace FavWonder.Tests
             Call(o, handler, null, args == typeof(MouseEventArgs) ? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) : EventArgs.Empty);
         }
 
+        /// <summary>Settings tab: Custom Browser, with this program's path typed in its dialog.</summary>
+        public void ChooseCustom(Form1 form, string program)
+        {
+            Answer("CustomBrowser", f => { Get<TextBox>(f, "Path_textBox").Text = program; Get<Button>(f, "Ok_butt").PerformClick(); });
+            Get<RadioButton>(form, "radioButtonCustom").PerformClick();
+        }
+
         public static void Rename(Form dialog, string name)
         {
             Get<TextBox>(dialog, "name_textBox3").Text = name;

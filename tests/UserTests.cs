@@ -28,7 +28,8 @@ namespace FavWonder.Tests
         public void UsersKeepTheirOwnListsAndAreRenamedAndRemoved()
         {
             Form1 form = StartNew("alice");
-            Import(form, Folder("A"));
+            Import(form, Folder("A", "a1", "http://a1.example/"));
+            ChooseCustom(form, Browser);
             Get<TextBox>(form, "UsertextBox").Text = "bob";
             Click(form, "AddUsr_Click");
             Assert.Equal(new[] { "A" }, Saved("alice").Cat_Items.Select(c => c.Cat_name));
@@ -40,11 +41,16 @@ namespace FavWonder.Tests
             Assert.Equal(new[] { "A" }, Items(form, "catcombobox2"));
             Assert.True(Get<RadioButton>(form, "radioButtonEng").Checked);
             Assert.True(Saved("bob").Hebrew);
+            Pick(form, "catcombobox1", "A");
+            Click(form, "button3_Click");
+            Assert.Equal(new[] { "browser.sh http://a1.example/" }, Opened(1));
 
             Answer("RenameUser", f => Rename(f, "carol"));
             Click(form, "RenUsr_Click");
             Assert.False(File.Exists(UserFile("alice")));
             Assert.Equal(new[] { "A" }, Saved("carol").Cat_Items.Select(c => c.Cat_name));
+            Assert.True(Saved("carol").RadioCustom);
+            Assert.Equal(Browser, Saved("carol").Custom_Browser);
             Assert.Equal(new[] { "bob", "carol" }, Texts(Get<MenuItem>(form, "menuItemUser")));
 
             Answer("ConfirmDeleteUser", f => Get<Button>(f, "No_butt").PerformClick());

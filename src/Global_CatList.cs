@@ -84,30 +84,37 @@ namespace FavWonder
             GetCatByName(item.Cat).duc.urlcatList.Add(item);
         }
 
+        // the site AddItem2CatAtIndex has just put in, which the removal that follows leaves alone
+        private Item inserted;
+
         public void AddItem2CatAtIndex(Item item, int index)
         {
             GetCatByName(item.Cat).duc.urlcatList.Insert(index, item);
+            inserted = item;
         }
 
         /// <summary>
-        /// Removes the first site of category item.Cat with the item's Url and Name.
+        /// Removes the first site of category item.Cat with the item's Url and Name, other than the
+        /// one AddItem2CatAtIndex has just put in: a move within one category takes out the original.
         /// </summary>
         public void RemoveItemFromCatAtIndex(Item item)
         {
             ArrayList sites = GetCatByName(item.Cat).duc.urlcatList;
             for (int i = 0; i < sites.Count; i++)
             {
-                if (((Item)sites[i]).Url == item.Url && ((Item)sites[i]).Name == item.Name)
+                if (((Item)sites[i]).Url == item.Url && ((Item)sites[i]).Name == item.Name && sites[i] != inserted)
                 {
                     sites.RemoveAt(i);
-                    return;
+                    break;
                 }
             }
+            inserted = null;
         }
 
         public void RemoveItemFromCatAtIndex(Item item, int index)
         {
             GetCatByName(item.Cat).duc.urlcatList.RemoveAt(index);
+            inserted = null;
         }
 
         private static string FileOf(string user)

@@ -244,9 +244,9 @@ namespace FavWonder
 						if(!copy_category)									//drop url to a category
 						{
 							Cat TempCat = Local_Cat_List.GetCatByName(copied_Ex_parent);		//original paret cat
-							// Read before the insert so the removal uses the site's original
-							// position.
-							int index = TempCat.duc.GetUrlIndex(copyNode.Text);
+							// Read before the insert, which moves the site down by one when the
+							// target is its own category.
+							int index = TempCat.duc.GetUrlIndex(copyNode.Text) + (thisNode.Text == copied_Ex_parent ? 1 : 0);
 							
 							thisNode.Nodes.Insert(0,copyNode);									//np in treeview
 							this.Local_Cat_List.AddItem2CatAtIndex(new Item(copyNode.Tag.ToString(),thisNode.Text,copyNode.Text),0);		//cat data

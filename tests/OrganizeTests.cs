@@ -44,6 +44,9 @@ namespace FavWonder.Tests
                 Find(tree, "A").Collapse();
                 Drag(f, "C", "A");
                 Drag(f, "A", "B");
+                Drag(f, "b1", "B");
+                Drag(f, "a1", "b1");
+                Drag(f, "a2", "B");
                 Click(f, "HelpMenu_Click");
                 f.Close();
             });
@@ -56,6 +59,10 @@ namespace FavWonder.Tests
             Assert.Equal(new[] { "a2", "b1", "a1" }, saved.GetCatByName("B").duc.Items.Select(i => i.Name));
             Assert.All(saved.GetCatByName("B").duc.Items, i => Assert.Equal("B", i.Cat));
             Assert.Equal(12F, saved.list_font.size);
+            Pick(form, "catcombobox2", "B");
+            Pick(form, "urlcombobox2", "a2");
+            Click(form, "Rem_Url_Click");
+            Assert.Equal(new[] { "b1", "a1" }, Saved("alice").GetCatByName("B").duc.Items.Select(i => i.Name));
             Assert.Single(Messages);
             Assert.StartsWith("*) To place entire category under other category", Messages[0]);
         }

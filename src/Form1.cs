@@ -670,6 +670,8 @@ namespace FavWonder
             this.UsercomboBox.Text = "Select User";
             this.UsercomboBox.DropDown += new System.EventHandler(this.UsercomboBox_DropDown);
             this.UsercomboBox.SelectionChangeCommitted += new System.EventHandler(this.UsercomboBox_SelectionChangeCommitted);
+            this.UsercomboBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.UsercomboBox_SelectionChangeCommitted);
+            this.UsercomboBox.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.UsercomboBox_SelectionChangeCommitted);
             // 
             // tabPage4
             // 
@@ -1227,6 +1229,13 @@ namespace FavWonder
                     Fav_Settings.UserCollection.Add(userForm.NewUserName);
                     userForm.Dispose();
                 }
+                else
+                {
+                    // Without a user there is no list to work on: the program ends, and the next
+                    // start asks again.
+                    BeginInvoke(new MethodInvoker(Close));
+                    return;
+                }
                 // The first user starts with English and FireFox. Setting Checked runs the
                 // handlers that write these choices into Cat_List.
                 radioButtonEng.Checked = true;
@@ -1401,8 +1410,7 @@ namespace FavWonder
 		
         private void urlcombobox2_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-            // cat_index and url_index are cached here for rename_Button_Click, and tempInt keeps
-            // the selection for it to restore.
+            // cat_index and url_index are cached here for rename_Button_Click.
             if (urlcombobox2.SelectedIndex == -1)
                 return;
             name_textBox2.Text = urlcombobox2.SelectedItem.ToString();
@@ -1421,9 +1429,9 @@ namespace FavWonder
 		    
 		    if (urlcombobox2.SelectedIndex != -1)
             {
-                // cattextBox2 mirrors the selected category, because
-                // catcombobox2_SelectedIndexChanged copies it there.
-                Cat_List.RemoveItemFromCatAtIndex(new Item(urltextBox2.Text, cattextBox2.Text, name_textBox2.Text));
+                // The site is looked for in its own category, cached with its selection, not in
+                // cattextBox2, where a new category's name may have been typed since.
+                Cat_List.RemoveItemFromCatAtIndex(new Item(urltextBox2.Text, Cat_List.Cat_Items[cat_index].Cat_name, name_textBox2.Text));
                 
                 Controller.DelItemFromComboBox(ref this.urlcombobox2, Cat_List.English);
                 urlcombobox2.Focus();
@@ -1584,10 +1592,10 @@ namespace FavWonder
 		{
             if (catcombobox2.SelectedIndex != -1)
             {
-                // The category is removed by the name mirrored in cattextBox2, which equals the
-                // catcombobox2 selection.
-                catcombobox1.Items.Remove(cattextBox2.Text);
-                Cat_List.RemoveCat(cattextBox2.Text);
+                // The selected category is removed, not the name in cattextBox2, where a new
+                // category's name may have been typed since.
+                catcombobox1.Items.Remove(catcombobox2.SelectedItem);
+                Cat_List.RemoveCat(catcombobox2.SelectedItem.ToString());
                 
                 Controller.DelItemFromComboBox(ref this.catcombobox2, Cat_List.English);
                 
@@ -1627,7 +1635,9 @@ namespace FavWonder
                     Cat_List.Cat_Items[cat_index].duc.Items[url_index].Name = name_textBox2.Text;
 
                 
-                urlcombobox2.SelectedIndex = tempInt;
+                // The site just named stays selected. It was added back in its sorted place, so the
+                // index it had before may now hold another site, or none.
+                urlcombobox2.SelectedItem = name_textBox2.Text;
                 name_textBox2.Enabled = false;
                 rs.Dispose();
                 Cat_List.Save_Global_List(Cat_List, UsercomboBox.SelectedItem.ToString());
@@ -2136,6 +2146,10 @@ namespace FavWonder
 		/// </summary>
 		private void AddUsr_Click(object sender, System.EventArgs e)
 		{
+			// A name that is already a user's is ignored: its list would be replaced by an empty one.
+			if (UsercomboBox.Items.Contains(UsertextBox.Text))
+				return;
+
 			// SavetoFile, and dump the current user to file.
 			if(UsercomboBox.Items.Count >= 1)
 			{
@@ -2427,7 +2441,15 @@ namespace FavWonder
 
 		private void UsercomboBox_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-            Change_User(UsercomboBox.SelectedItem.ToString(), User2Save);
+            // The outgoing list is saved under its own user, whether or not the list was dropped
+            // down. Mono moves the selection on an arrow key or the mouse wheel without
+            // SelectionChangeCommitted, so KeyUp and MouseWheel run this too; the user already
+            // loaded is not loaded again. Any other key, Escape included, leaves Mono's combo with
+            // no selection, which the saves read, so the loaded user is selected again.
+            if (UsercomboBox.SelectedIndex == -1)
+                UsercomboBox.SelectedItem = Cat_List.User;
+            else if (UsercomboBox.SelectedItem.ToString() != Cat_List.User)
+                Change_User(UsercomboBox.SelectedItem.ToString(), Cat_List.User);
 		}
         /// <summary>
         /// Saves the outgoing user's list under old_user before Cat_List is replaced. The language
@@ -2579,7 +2601,7 @@ namespace FavWonder
             try
             {
                 
-                // cattextBox2 follows the selection, and Rem_Cat_Click and Rem_Url_Click read it.
+                // cattextBox2 shows the selected category's name.
                 cattextBox2.Text = catcombobox2.Text;
                 urlcombobox2.Items.Clear();
 
@@ -2679,6 +2701,7 @@ namespace FavWonder
                         StreamReader srF = new StreamReader(fs);
 
                         url_link = srF.ReadToEnd();
+                        srF.Close();
 
                         // The URL is read from "URL=" up to the next CRLF. If the file has no CRLF
                         // after it, IndexOf returns -1, Substring throws, and the whole import
@@ -2735,6 +2758,7 @@ namespace FavWonder
                     StreamReader srF = new StreamReader(fs);
 
                     url_link = srF.ReadToEnd();
+                    srF.Close();
 
                     URL_index = url_link.IndexOf("URL=") + 4;
                     int End_URL_index = url_link.IndexOf("\r\n", URL_index);
@@ -2782,10 +2806,10 @@ namespace FavWonder
 
             string link_name = "";
 
-            StreamReader sr = File.OpenText(filepath);
-
             string S = null;
 
+            // The file is closed however the reading ends.
+            using (StreamReader sr = File.OpenText(filepath))
             while ((S = sr.ReadLine()) != null)
             {
                 
@@ -2920,7 +2944,6 @@ namespace FavWonder
                     }
 
             }
-            sr.Close();
         }
 
         /// <summary>
@@ -2935,7 +2958,8 @@ namespace FavWonder
             string link_name = "";
             string S = "";
             int Index = 0;
-            StreamReader sr = new StreamReader(filepath);
+            // The file is closed however the reading ends.
+            using (StreamReader sr = new StreamReader(filepath))
             while ((S = sr.ReadLine()) != null)
             {
                 if (S.Equals("#FOLDER"))
@@ -3032,7 +3056,6 @@ namespace FavWonder
                     }
                 }
             }
-            sr.Close();
         }
 
         private void menuItem8_Click(object sender, System.EventArgs e)
@@ -3076,6 +3099,9 @@ namespace FavWonder
 					if (curdir.Substring(fav_root_dir.Length + 1).LastIndexOf(".default") > 0)
 					{
 						fav_root_dir = curdir + "\\";
+						// The first default profile is taken: fav_root_dir now names it, and the test
+						// above would no longer fit the folders after it.
+						break;
 					}
 				}
 				
@@ -3257,23 +3283,28 @@ namespace FavWonder
             string strNewName = "";
             string str = UsercomboBox.Text;
             strNewName = str;
-            UsercomboBox.Items.Remove(UsercomboBox.Text);
 
 
             RenameUser form1 = new RenameUser();
 
             form1.PassVariablesToRename(str);
 
-            if (form1.ShowDialog() == DialogResult.OK)
+            // A name that is already a user's renames nothing: for this user's own name (the
+            // dialog closed unchanged) the file would be deleted, for another's it would be
+            // overwritten.
+            if (form1.ShowDialog() == DialogResult.OK && !UsercomboBox.Items.Contains(form1.NewName))
             {
+                UsercomboBox.Items.Remove(UsercomboBox.Text);
                 str = form1.NewName;
                 UsercomboBox.Items.Add(str);
                 UsercomboBox.SelectedItem = str;
+                Cat_List.User = str;
 
                 SavetoFile_Click();
 
-                // strNewName holds the previous name here.
-                Fav_Settings.UserCollection.Remove(strNewName);
+                // strNewName holds the previous name here. UserCollection entries carry ".xml".
+                Fav_Settings.UserCollection.Remove(strNewName + ".xml");
+                Fav_Settings.UserCollection.Add(str + ".xml");
                 //Kill old user's File
                 string localPath = Path.GetDirectoryName(Application.ExecutablePath);
                 string fileloadpath = localPath + "\\Users\\" + strNewName + ".xml";

@@ -42,6 +42,16 @@ namespace FavWonder
             this.user = user;
         }
 
+        /// <summary>
+        /// The user whose list this is: Form1 saves it under this name when another user is picked.
+        /// </summary>
+        [XmlIgnore]
+        public string User
+        {
+            get { return user; }
+            set { user = value; }
+        }
+
         public Cat[] Cat_Items
         {
             get { return (Cat[])GlobalList.ToArray(typeof(Cat)); }

@@ -93,10 +93,12 @@ namespace FavWonder
             {
                 // open the file and begin deserialization ("read")
                 Settings instance;
-                StreamReader myXmlReader = new StreamReader(fileName);
-                XmlSerializer D = new XmlSerializer(typeof(Settings));
-                instance = (Settings)D.Deserialize(myXmlReader);
-                myXmlReader.Close();
+                // The file is closed even when it cannot be read as settings.
+                using (StreamReader myXmlReader = new StreamReader(fileName))
+                {
+                    XmlSerializer D = new XmlSerializer(typeof(Settings));
+                    instance = (Settings)D.Deserialize(myXmlReader);
+                }
                 return instance;
             }
             catch (FileNotFoundException) { return sett; }  // don't try to read the file if it doesn't exist

@@ -212,8 +212,8 @@ namespace FavWonder
 				TreeNode thisNode = tempTreeView.GetNodeAt(cntlP);
 				bool isTopNodeExpanded = thisNode.IsExpanded;
 				TreeNode copyNode = (TreeNode) e.Data.GetData(typeof(TreeNode));
-				// Dropping a node on itself changes nothing.
-				if (node_to_remove != thisNode)
+				// Dropping a node on itself, or a category on one of its own sites, changes nothing.
+				if (node_to_remove != thisNode && thisNode.Parent != node_to_remove)
 				{
 					// The target is a site: dropped items go right after it, in the target's
 					// category.
@@ -229,13 +229,14 @@ namespace FavWonder
 						{
 							// The category's sites go after the target in their original order.
 							// For example, if the target is at 2, three sites land at 3, 4 and 5.
+							// Marks the source category for removal once its sites have moved, an
+							// empty one too.
+							category_changed = true;		//test if the category is changed
 							for (int i = 0; i < copyNode.Nodes.Count; i++)		//different category - (own d&d - same list )
 							{
 								thisNode.Parent.Nodes.Insert(thisNode.Index + 1 + i, copyNode.Nodes[i]);
 								this.Local_Cat_List.AddItem2CatAtIndex(new Item(copyNode.Nodes[i].Tag.ToString(),thisNode.Parent.Text,copyNode.Nodes[i].Text),thisNode.Index + 1 + i);	
 								this.Local_Cat_List.RemoveItemFromCatAtIndex(new Item(copyNode.Nodes[i].Tag.ToString(),copyNode.Text,copyNode.Nodes[i].Text));
-								// Marks the source category for removal once its sites have moved.
-								category_changed = true;		//test if the category is changed
 							}
 						}
 					}
@@ -258,12 +259,12 @@ namespace FavWonder
 							// top, and a collapsed target gets the whole category placed below it.
 							if(isTopNodeExpanded)
 							{
+								category_changed = true;
 								for (int i = 0; i < copyNode.Nodes.Count; i++)	
 								{
 									thisNode.Nodes.Insert(i , copyNode.Nodes[i]);
 									this.Local_Cat_List.AddItem2CatAtIndex(new Item(copyNode.Nodes[i].Tag.ToString(),thisNode.Text,copyNode.Nodes[i].Text),i);	
 									this.Local_Cat_List.RemoveItemFromCatAtIndex(new Item(copyNode.Nodes[i].Tag.ToString(),copyNode.Text,copyNode.Nodes[i].Text));
-									category_changed = true;
 								}
 							}
 							else													//move category below the target
@@ -294,7 +295,7 @@ namespace FavWonder
 				
 				// Deletes the original of a moved node and, for a merged category, its list entry
 				// too.
-				if ((e.Data.GetData(typeof(TreeNode)) != null) && (thisNode != null) && (thisNode.Parent != thisNode) && (node_to_remove != thisNode) && (!no_expand))
+				if ((e.Data.GetData(typeof(TreeNode)) != null) && (thisNode != null) && (thisNode.Parent != node_to_remove) && (node_to_remove != thisNode) && (!no_expand))
 				{
 					node_to_remove.Remove();
 					if (category_changed)

@@ -27,6 +27,7 @@ namespace FavWonder.Tests
             Assert.Equal("C", Saved("alice").GetCatByName("C").duc.Items[0].Cat);
 
             Pick(form, "catcombobox2", "B");
+            Get<TextBox>(form, "cattextBox2").Text = "D";
             Click(form, "Rem_Cat_Click");
             Assert.Equal(new[] { "C" }, Items(form, "catcombobox1"));
             Assert.Equal("C", Get<ComboBox>(form, "catcombobox2").Text);
@@ -76,6 +77,7 @@ namespace FavWonder.Tests
 
             Answer("RenameSite", f => Rename(f, "Typed"));
             Click(form, "rename_Button_Click");
+            Assert.Equal("Typed", Get<ComboBox>(form, "urlcombobox2").SelectedItem);
             Item[] sites = Saved("alice").GetCatByName("News").duc.Items;
             Assert.Equal(new[] { "Kept", "Typed" }, sites.Select(i => i.Name));
             Assert.Equal(web.Address + "gone", sites[1].Url);
@@ -93,8 +95,12 @@ namespace FavWonder.Tests
             Answer("RenameSite", f => Rename(f, "Zwei"));
             Click(form, "rename_Button_Click");
             Assert.Equal(new[] { "One", "Zwei" }, Saved("alice").GetCatByName("News").duc.Items.Select(i => i.Name));
+            Answer("RenameSite", f => Rename(f, "Drei"));
+            Click(form, "rename_Button_Click");
+            Assert.Equal("http://two.example/", Get<TextBox>(form, "urltextBox2").Text);
 
-            Pick(form, "urlcombobox2", "Zwei");
+            Pick(form, "urlcombobox2", "Drei");
+            Get<TextBox>(form, "cattextBox2").Text = "Sport";
             Click(form, "Rem_Url_Click");
             Assert.Equal(new[] { "One" }, Items(form, "urlcombobox2"));
             Assert.Equal("One", Get<TextBox>(form, "name_textBox2").Text);

@@ -47,15 +47,17 @@ namespace FavWonder.Tests
                 Drag(f, "b1", "B");
                 Drag(f, "a1", "b1");
                 Drag(f, "a2", "B");
+                Drag(f, "B", "b1");
+                Drag(f, "C", "a1");
                 Click(f, "HelpMenu_Click");
                 f.Close();
             });
             Click(form, "OrganizemenuItem_Click");
 
             Assert.Equal(12F, font);
-            Assert.Equal(new[] { "C", "B" }, Items(form, "catcombobox2"));
+            Assert.Equal(new[] { "B" }, Items(form, "catcombobox2"));
             Global_CatList saved = Saved("alice");
-            Assert.Equal(new[] { "C", "B" }, saved.Cat_Items.Select(c => c.Cat_name));
+            Assert.Equal(new[] { "B" }, saved.Cat_Items.Select(c => c.Cat_name));
             Assert.Equal(new[] { "a2", "b1", "a1" }, saved.GetCatByName("B").duc.Items.Select(i => i.Name));
             Assert.All(saved.GetCatByName("B").duc.Items, i => Assert.Equal("B", i.Cat));
             Assert.Equal(12F, saved.list_font.size);

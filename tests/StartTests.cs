@@ -11,6 +11,13 @@ namespace FavWonder.Tests
         [Fact]
         public void FirstStartAsksForAUserAndRefusesAnEmptyName()
         {
+            // Closed without a name, the dialog makes no user and the program ends.
+            Answer("NewUser", f => f.Close());
+            Form1 ended = Start();
+            Pump();
+            Assert.True(ended.IsDisposed);
+            Assert.False(File.Exists(Path.Combine(Dir, "settings.xml")));
+
             Answer("NewUser", f => Get<Button>(f, "NUOK_butt").PerformClick());
             Form1 form = StartNew("alice");
 

@@ -36,6 +36,9 @@ namespace FavWonder.Tests
             Assert.Empty(Items(form, "catcombobox2"));
             Import(form, Folder("B"));
             Get<RadioButton>(form, "radioButtonHeb").Checked = true;
+            Get<TextBox>(form, "UsertextBox").Text = "alice";
+            Click(form, "AddUsr_Click");
+            Assert.Equal(new[] { "alice", "bob" }, Items(form, "UsercomboBox"));
 
             Pick(form, "UsercomboBox", "alice");
             Assert.Equal(new[] { "A" }, Items(form, "catcombobox2"));
@@ -45,6 +48,10 @@ namespace FavWonder.Tests
             Click(form, "button3_Click");
             Assert.Equal(new[] { "browser.sh http://a1.example/" }, Opened(1));
 
+            Answer("RenameUser", f => f.Close());
+            Click(form, "RenUsr_Click");
+            Assert.True(File.Exists(UserFile("alice")));
+
             Answer("RenameUser", f => Rename(f, "carol"));
             Click(form, "RenUsr_Click");
             Assert.False(File.Exists(UserFile("alice")));
@@ -52,6 +59,19 @@ namespace FavWonder.Tests
             Assert.True(Saved("carol").RadioCustom);
             Assert.Equal(Browser, Saved("carol").Custom_Browser);
             Assert.Equal(new[] { "bob", "carol" }, Texts(Get<MenuItem>(form, "menuItemUser")));
+
+            // An arrow key moves the selection with no drop-down and, under Mono, no commit.
+            ComboBox users = Get<ComboBox>(form, "UsercomboBox");
+            users.SelectedItem = "bob";
+            Call(users, "OnKeyUp", new KeyEventArgs(Keys.Down));
+            Assert.Equal(new[] { "B" }, Items(form, "catcombobox2"));
+            Assert.Equal(new[] { "A" }, Saved("carol").Cat_Items.Select(c => c.Cat_name));
+            Assert.False(File.Exists(UserFile("alice")));
+            // Any other key leaves Mono's combo with no selection.
+            users.SelectedIndex = -1;
+            Call(users, "OnKeyUp", new KeyEventArgs(Keys.Escape));
+            Assert.Equal("bob", users.SelectedItem);
+            Pick(form, "UsercomboBox", "carol");
 
             Answer("ConfirmDeleteUser", f => Get<Button>(f, "No_butt").PerformClick());
             Click(form, "RemUser_Click");
